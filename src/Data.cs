@@ -19,14 +19,13 @@ namespace AppRate
                         List<object> data = new List<object>();
 
                         connection.Open();
-                        OleDbDataReader reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
-
-                        while (reader.Read())
-                        {
-                            // Only the first column of each row is kept; DBNull values are added
-                            // as they are.
-                            data.Add(reader[0]);
-                        }
+                        using (OleDbDataReader reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection))
+                            while (reader.Read())
+                            {
+                                // Only the first column of each row is kept; DBNull values are added
+                                // as they are.
+                                data.Add(reader[0]);
+                            }
 
                         return data;
                     }

@@ -1,4 +1,4 @@
-// Stand-in for the Jet OLE DB provider: runs the SQL on SQLite through Mono.Data.Sqlite.
+// Stand-in for the Jet OLE DB provider, on SQLite through Mono.Data.Sqlite.
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
 
@@ -25,12 +25,13 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbDataReader
+    public class OleDbDataReader : IDisposable
     {
         readonly SqliteDataReader reader;
         internal OleDbDataReader(SqliteDataReader reader) => this.reader = reader;
         public bool Read() => reader.Read();
         public object this[int i] => reader[i];
+        public void Dispose() => reader.Dispose();
     }
 
     public class OleDbException : Exception
